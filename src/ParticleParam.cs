@@ -117,6 +117,9 @@ namespace Particlin {
 						System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 					System.Environment.Exit(1);
 				}
+				if (value < MinDoubleValue) {
+					value = MinDoubleValue;
+				}
 				this._generate_radius = value;
 			}
 		}

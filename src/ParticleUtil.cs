@@ -101,7 +101,7 @@ namespace Particlin {
 
                 //生存時間を増やす
                 for(int j=0; j<data_list.Count; j++) {
-                    data_list[j].AliveCount+=1.0/image_num;
+                    data_list[j].AliveCount=Math.Min(1.0,data_list[j].AliveCount+1.0/image_num);
 
                     //終了しているパーティクルは削除する
                     if(data_list[j].AliveCount>data_list[j].LifeSpan) {
