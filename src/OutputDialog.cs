@@ -56,7 +56,7 @@ namespace Particlin
             squareCheckBox.Checked = out_param.IsSquare;
             multiFileNameTextBox.Text = out_param.MultiFileName;
 
-            if (multiFileTypeComboBox.Text != "")
+            if (out_param.MultiFileType != "")
             {
                 multiFileTypeComboBox.Text = out_param.MultiFileType;
             }
@@ -320,7 +320,7 @@ namespace Particlin
 
                 for (int i = 0; i < GlobalObject.ImageNum; ++i)
                 {
-                    string filename = dir + "\\" + multiFileNameTextBox.Text;
+                    string filename = System.IO.Path.Combine(dir, multiFileNameTextBox.Text);
 
                     // 枚数表示できる桁
                     if (GlobalObject.ImageNum < 10)
