@@ -43,6 +43,7 @@ namespace Particlin
             _noise_frames = null;
             _effect_frames = null;
             _is_effect_started = false;
+            outputToolStripButton.Enabled = false;
 
             GlobalObject.CreateNoise();
             GlobalObject.CreatePaticle(particlePictureBox.Width);
@@ -62,8 +63,8 @@ namespace Particlin
             if (_is_effect_started && _effect_frames == null && GlobalObject.EffectImage != null)
             {
                 _effect_frames = GetExpansionBitmaps(GlobalObject.EffectImage, effectPictureBox);
+                outputToolStripButton.Enabled = true;
             }
-            outputToolStripButton.Enabled = (_effect_frames != null);
 
             double progress = Math.Min(1.0, GlobalObject.NoiseProgress) + Math.Min(1.0, GlobalObject.ParticleProgless);
             if (_is_effect_started)
