@@ -975,7 +975,7 @@ namespace Particlin
             // 
             // alphaColorSetTextBox
             // 
-            this.alphaColorSetTextBox.AutoSize = true;
+            this.alphaColorSetTextBox.AutoSize = false;
             this.alphaColorSetTextBox.DoubleValue = 0;
             this.alphaColorSetTextBox.IntValue = 0;
             this.alphaColorSetTextBox.Location = new System.Drawing.Point(232, 287);
@@ -986,7 +986,7 @@ namespace Particlin
             // 
             // blueColorSetTextBox
             // 
-            this.blueColorSetTextBox.AutoSize = true;
+            this.blueColorSetTextBox.AutoSize = false;
             this.blueColorSetTextBox.DoubleValue = 0;
             this.blueColorSetTextBox.IntValue = 0;
             this.blueColorSetTextBox.Location = new System.Drawing.Point(232, 253);
@@ -997,7 +997,7 @@ namespace Particlin
             // 
             // greenColorSetTextBox
             // 
-            this.greenColorSetTextBox.AutoSize = true;
+            this.greenColorSetTextBox.AutoSize = false;
             this.greenColorSetTextBox.DoubleValue = 0;
             this.greenColorSetTextBox.IntValue = 0;
             this.greenColorSetTextBox.Location = new System.Drawing.Point(232, 223);
@@ -1008,7 +1008,7 @@ namespace Particlin
             // 
             // redColorSetTextBox
             // 
-            this.redColorSetTextBox.AutoSize = true;
+            this.redColorSetTextBox.AutoSize = false;
             this.redColorSetTextBox.DoubleValue = 0;
             this.redColorSetTextBox.IntValue = 0;
             this.redColorSetTextBox.Location = new System.Drawing.Point(232, 193);
@@ -1019,7 +1019,7 @@ namespace Particlin
             // 
             // hueColorSetTextBox
             // 
-            this.hueColorSetTextBox.AutoSize = true;
+            this.hueColorSetTextBox.AutoSize = false;
             this.hueColorSetTextBox.DoubleValue = 0;
             this.hueColorSetTextBox.IntValue = 0;
             this.hueColorSetTextBox.Location = new System.Drawing.Point(89, 193);
@@ -1030,7 +1030,7 @@ namespace Particlin
             // 
             // saturationSetTextBox
             // 
-            this.saturationSetTextBox.AutoSize = true;
+            this.saturationSetTextBox.AutoSize = false;
             this.saturationSetTextBox.DoubleValue = 0;
             this.saturationSetTextBox.IntValue = 0;
             this.saturationSetTextBox.Location = new System.Drawing.Point(89, 253);
@@ -1041,7 +1041,7 @@ namespace Particlin
             // 
             // brightSetTextBox
             // 
-            this.brightSetTextBox.AutoSize = true;
+            this.brightSetTextBox.AutoSize = false;
             this.brightSetTextBox.DoubleValue = 0;
             this.brightSetTextBox.IntValue = 0;
             this.brightSetTextBox.Location = new System.Drawing.Point(89, 223);
