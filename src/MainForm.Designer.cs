@@ -301,7 +301,7 @@ namespace Particlin
             this.beginColorPictureBox.Size = new System.Drawing.Size(60, 20);
             this.beginColorPictureBox.TabIndex = 0;
             this.beginColorPictureBox.TabStop = false;
-            this.beginColorPictureBox.Click += new System.EventHandler(this.beginColorPictureBox_Click);
+            this.beginColorPictureBox.Click += new System.EventHandler(this.gradientColorPictureBox_Click);
             // 
             // label7
             // 
@@ -321,7 +321,7 @@ namespace Particlin
             this.endColorPictureBox.Size = new System.Drawing.Size(60, 20);
             this.endColorPictureBox.TabIndex = 0;
             this.endColorPictureBox.TabStop = false;
-            this.endColorPictureBox.Click += new System.EventHandler(this.endColorPictureBox_Click);
+            this.endColorPictureBox.Click += new System.EventHandler(this.gradientColorPictureBox_Click);
             // 
             // label8
             // 

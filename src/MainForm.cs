@@ -307,25 +307,19 @@ namespace Particlin
             }
         }
 
-        private void beginColorPictureBox_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 開始色か終了色を選んでコマンドで変更
+        /// </summary>
+        private void gradientColorPictureBox_Click(object sender, EventArgs e)
         {
             ColorParam now = GlobalObject.ColorParam;
-            Color? color = SelectColor(now.BeginColor);
+            bool is_begin = (sender == beginColorPictureBox);
+            Color? color = SelectColor(is_begin ? now.BeginColor : now.EndColor);
             if (color != null)
             {
-                CommandPool.Execute(new ColorParamChangeCommand(now, new ColorParam(color.Value, now.EndColor)));
-                DrawColor(beginColorPictureBox, color.Value);
-            }
-        }
-
-        private void endColorPictureBox_Click(object sender, EventArgs e)
-        {
-            ColorParam now = GlobalObject.ColorParam;
-            Color? color = SelectColor(now.EndColor);
-            if (color != null)
-            {
-                CommandPool.Execute(new ColorParamChangeCommand(now, new ColorParam(now.BeginColor, color.Value)));
-                DrawColor(endColorPictureBox, color.Value);
+                ColorParam param = is_begin ? new ColorParam(color.Value, now.EndColor) : new ColorParam(now.BeginColor, color.Value);
+                CommandPool.Execute(new ColorParamChangeCommand(now, param));
+                DrawColor((PictureBox)sender, color.Value);
             }
         }
 
