@@ -187,6 +187,8 @@ namespace Particlin.Tests
                 Assert.Equal(start, dialog.Color);
                 Answer(form =>
                 {
+                    Button ok = Find<Button>(form, "okButton");
+                    Assert.DoesNotContain(form.Controls.OfType<ColorSetTextBox>(), box => box.Bounds.IntersectsWith(ok.Bounds));
                     Type(Find<ColorSetTextBox>(form, "redColorSetTextBox"), "200");
                     Find<Button>(form, "okButton").PerformClick();
                 }, () => Assert.Equal(DialogResult.OK, dialog.ShowDialog()));

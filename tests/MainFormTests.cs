@@ -262,8 +262,22 @@ namespace Particlin.Tests
                 Assert.Equal(new Size(32, 32), frame.Size);
             }
             Assert.False(GlobalObject.OutputParam.IsSingle);
-            Assert.Equal("fx", GlobalObject.OutputParam.MultiFileName);
-            Assert.Equal("*.png", GlobalObject.OutputParam.MultiFileType);
+
+            // 設定は次に開いた時に戻る
+            Answer(dialog =>
+            {
+                Assert.True(Find<RadioButton>(dialog, "multiRadioButton").Checked);
+                Assert.Equal("fx", Find<TextBox>(dialog, "multiFileNameTextBox").Text);
+                ComboBox type = Find<ComboBox>(dialog, "multiFileTypeComboBox");
+                Assert.Equal(0, type.SelectedIndex);
+                type.SelectedIndex = 1;
+                AnswerFile(null, () => Find<Button>(dialog, "multiOutputButton").PerformClick());
+            }, () => OutputButton.PerformClick());
+            using (Image frame = Image.FromFile(Path.Combine(_dir, "fx3.bmp")))
+            {
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, frame.RawFormat);
+            }
+            Assert.Equal("*.bmp", GlobalObject.OutputParam.MultiFileType);
         }
     }
 }
