@@ -126,6 +126,7 @@ namespace Particlin
 			Graphics newcolor_gra = Graphics.FromImage(pic_box.Image);
 			// クリア
 			newcolor_gra.Clear(color);
+			newcolor_gra.Dispose();
 			// 描画
 			pic_box.Refresh();
 		}
@@ -521,12 +522,16 @@ namespace Particlin
 				Color now_color = Color.FromArgb(rgb_r, rgb_g, rgb_b);
 
 				// 直線で描画
-				bright_gra.DrawLine(new Pen(now_color),
+				using (Pen now_pen = new Pen(now_color))
+				{
+					bright_gra.DrawLine(now_pen,
 						0,
 						y,
 						brightPictureBox.Width,
 						y);
+				}
 			}
+			bright_gra.Dispose();
 
 			// 再描画させる
 			brightPictureBox.Refresh();
@@ -592,6 +597,7 @@ namespace Particlin
 					y - ColorTablePointSize / 2 - ColorTablePointPen.Width / 2,
 					ColorTablePointSize,
 					ColorTablePointSize);
+			cursor_gra.Dispose();
 			// 画面更新
 			colorPictureBox.Refresh();
 
@@ -610,6 +616,8 @@ namespace Particlin
 					brightPictureBox.Width - BrightTableBoxPen.Width * 2,
 					table_y_size + BrightTableBoxPen.Width * 2
 			);
+			bright_pen.Dispose();
+			cursor_gra.Dispose();
 
 			// 画面更新
 			brightPictureBox.Refresh();

@@ -73,7 +73,7 @@ namespace Particlin {
                 }
 
             }
-            catch (FormatException) {
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException) {
                 this.IntValue = 0;
             }
 
@@ -87,6 +87,7 @@ namespace Particlin {
             g.FillRectangle(Brushes.CornflowerBlue,
                 0, 0, (int)(this.pictureBox1.Width * this.DoubleValue), this.pictureBox1.Height);
 
+            g.Dispose();
             this.pictureBox1.Refresh();
         }
 
@@ -111,7 +112,7 @@ namespace Particlin {
                 }
 
             }
-            catch (FormatException) {
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException) {
                 this.IntValue = 0;
                 this.textBox1.Text = "";
             }

@@ -23,9 +23,10 @@ namespace Particlin
 
         public static void Save(string file_name)
         {
+            System.IO.FileStream fs = null;
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(file_name, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                fs = new System.IO.FileStream(file_name, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
                 bf.Serialize(fs, _image_num);
@@ -36,36 +37,69 @@ namespace Particlin
                 bf.Serialize(fs, _color_param);
                 bf.Serialize(fs, _back_color);
                 bf.Serialize(fs, _output_param);
-
-                fs.Close();
             }
             catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("保存エラー", "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
+            finally
+            {
+                if (fs != null) fs.Close();
+            }
         }
 
         public static void Load(string file_name)
         {
+            System.IO.FileStream fs = null;
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(file_name, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                fs = new System.IO.FileStream(file_name, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                bf.Binder = new ParamBinder();
 
-                _image_num = (int)bf.Deserialize(fs);
-                _image_size = (int)bf.Deserialize(fs);
-                _noise_param = bf.Deserialize(fs) as NoiseParam;
-                _particle_param = bf.Deserialize(fs) as ParticleParam;
-                _effect_param = bf.Deserialize(fs) as EffectParam;
-                _color_param = bf.Deserialize(fs) as ColorParam;
-                _back_color = (Color)bf.Deserialize(fs);
-                _output_param = bf.Deserialize(fs) as OutputParam;
+                // 全部読めてから置き換える
+                int image_num = (int)bf.Deserialize(fs);
+                int image_size = (int)bf.Deserialize(fs);
+                NoiseParam noise_param = (NoiseParam)bf.Deserialize(fs);
+                ParticleParam particle_param = (ParticleParam)bf.Deserialize(fs);
+                EffectParam effect_param = (EffectParam)bf.Deserialize(fs);
+                ColorParam color_param = (ColorParam)bf.Deserialize(fs);
+                Color back_color = (Color)bf.Deserialize(fs);
+                OutputParam output_param = (OutputParam)bf.Deserialize(fs);
 
-                fs.Close();
+                _image_num = image_num;
+                _image_size = image_size;
+                _noise_param = noise_param;
+                _particle_param = particle_param;
+                _effect_param = effect_param;
+                _color_param = color_param;
+                _back_color = back_color;
+                _output_param = output_param;
             }
             catch (Exception)
             {
                 System.Windows.Forms.MessageBox.Show("読み込みエラー", "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
+            }
+        }
+
+        /// <summary>
+        /// パラメータファイルにある型だけを読み込む
+        /// </summary>
+        private class ParamBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] _types = { typeof(int), typeof(NoiseParam), typeof(ParticleParam), typeof(EffectParam), typeof(ColorParam), typeof(Color), typeof(OutputParam) };
+
+            public override Type BindToType(string assembly_name, string type_name)
+            {
+                foreach (Type type in _types)
+                {
+                    if (type.FullName == type_name) return type;
+                }
+                throw new System.Runtime.Serialization.SerializationException(type_name);
             }
         }
         #endregion

@@ -150,7 +150,7 @@ namespace Particlin
             {
                 box.Image = new Bitmap(box.Width, box.Height);
             }
-            Graphics.FromImage(box.Image).Clear(color);
+            using (Graphics g = Graphics.FromImage(box.Image)) g.Clear(color);
             box.Refresh();
         }
 

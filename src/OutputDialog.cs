@@ -130,6 +130,7 @@ namespace Particlin
                     }
                 }
             }
+            g.Dispose();
 
             previewPictureBox.Refresh();
         }
@@ -162,6 +163,10 @@ namespace Particlin
             if (squareCheckBox.Checked && outimg_width >= outimg_height)
             {
                 outimg_height = outimg_width;
+            }
+            else if (squareCheckBox.Checked)
+            {
+                outimg_width = outimg_height;
             }
 
             rowsTextBox.Text = rows.ToString();
@@ -226,6 +231,7 @@ namespace Particlin
             int height = int.Parse(heightTextBox.Text);
 
             // 1枚画像
+            if (_single_bmp != null) _single_bmp.Dispose();
             _single_bmp = new Bitmap(width, height);
             Graphics single_g = Graphics.FromImage(_single_bmp);
             single_g.Clear(GlobalObject.BackColor);
@@ -237,6 +243,7 @@ namespace Particlin
                 int ofs_y = i / cols * GlobalObject.ImageSize;
                 single_g.DrawImage(GlobalObject.EffectImage[i], ofs_x, ofs_y, GlobalObject.ImageSize, GlobalObject.ImageSize);
             }
+            single_g.Dispose();
 
             DrawSingleImage();
         }
@@ -290,6 +297,7 @@ namespace Particlin
             {
                 g.DrawRectangle(PreviewFramePen, ofs_x, ofs_y, roi_width, roi_height);
             }
+            g.Dispose();
 
             previewPictureBox.Refresh();
         }
@@ -348,6 +356,8 @@ namespace Particlin
                         filename += ".bmp";
                         multi_bmp.Save(filename, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
+                    multi_g.Dispose();
+                    multi_bmp.Dispose();
                 }
 
                 Close();

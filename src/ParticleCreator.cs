@@ -37,7 +37,7 @@ namespace Particlin {
                 }
 
                 _data.Image[i] = ParticleUtil.GetImageFromParticles(_data.Data[i], GlobalObject.ColorParam, _data.Width, _data.Height);
-                _progress += 0.5 / (_image_num - 1);
+                _progress += 0.5 / _image_num;
             }
 
             _progress = 1;

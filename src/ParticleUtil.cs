@@ -57,7 +57,7 @@ namespace Particlin {
                 //チカチカ系処理
                 for(int j=0; j<data_list.Count; j++) {
                     //何ミリ秒か
-                    int w=(int)(data_list[j].AliveCount/data_list[j].LifeSpan*32);
+                    int w=data_list[j].LifeSpan>0?(int)(data_list[j].AliveCount/data_list[j].LifeSpan*32):0;
 
                     if(w>=32) {
                         w=31;
@@ -170,7 +170,7 @@ namespace Particlin {
                 a2=0;
             }
             else {
-                a2=_rnd.Next()%(int)((1.0-param.Radial)*360)*0.017453292519943295-Math.PI*(1.0-param.Radial)/2;
+                a2=_rnd.Next()%Math.Max(1,(int)((1.0-param.Radial)*360))*0.017453292519943295-Math.PI*(1.0-param.Radial);
             }
 
             //ずれをプラス
@@ -195,7 +195,7 @@ namespace Particlin {
                 a2=0;
             }
             else {
-                a2=_rnd.Next()%(int)((1.0-param.Straight)*360)*0.017453292519943295-Math.PI*(1.0-param.Straight);
+                a2=_rnd.Next()%Math.Max(1,(int)((1.0-param.Straight)*360))*0.017453292519943295-Math.PI*(1.0-param.Straight);
             }
 
             //ずれをプラス
@@ -237,7 +237,9 @@ namespace Particlin {
                 int w=(int)(particle.Range*Particle.RangeMax*width);
                 int h=(int)(particle.Range*Particle.RangeMax*height);
 
-                gra.FillEllipse(new System.Drawing.SolidBrush(color),x-w/2,y-h/2,w,h);
+                using(System.Drawing.SolidBrush brush=new System.Drawing.SolidBrush(color)) {
+                    gra.FillEllipse(brush,x-w/2,y-h/2,w,h);
+                }
             }
 
             //輪郭
@@ -257,6 +259,7 @@ namespace Particlin {
 
                 gra.FillRectangle(Brushes.Red,x-1,y-1,3,3);
             }
+            gra.Dispose();
 
             return image;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 using static Particlin.Tests.FormHelper;
@@ -116,6 +117,18 @@ namespace Particlin.Tests
             Answer(box => { message = box.Text; box.Close(); }, () => GlobalObject.Load(file));
             Assert.Equal("エラー", message);
             Assert.Equal(7, GlobalObject.ImageNum);
+
+            // 読み込みエラーの後もファイルは閉じていて、途中まで読めた値で置き換えない
+            using (FileStream stream = File.Create(file))
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(stream, 9);
+                formatter.Serialize(stream, 50);
+                formatter.Serialize(stream, new ParticleParam());
+            }
+            Answer(box => box.Close(), () => GlobalObject.Load(file));
+            Assert.Equal(7, GlobalObject.ImageNum);
+            Assert.Equal(0.3, GlobalObject.NoiseParam.Power);
             File.Delete(file);
         }
 
@@ -176,6 +189,12 @@ namespace Particlin.Tests
             Assert.Equal(0.5, box.DoubleValue, 1);
             Assert.Equal(box.IntValue.ToString(), box.Text);
             Assert.Equal(3, changed);
+
+            // int に入らない桁数は読めない値と同じく 0 に戻す
+            Type(box, "99999999999");
+            Assert.Equal(0, box.IntValue);
+            Raise(text_box, "OnLeave", EventArgs.Empty);
+            Assert.Equal("", box.Text);
         }
 
         [Fact]
@@ -209,6 +228,8 @@ namespace Particlin.Tests
             param.ExistTime = 1.0;
             param.Speed = 0.0;
             param.GenerateRadius = 0.0;
+            param.Radial = 0.998;
+            param.Straight = 0.998;
             EffectParam effect = new EffectParam();
             effect.Range[0] = 0.1;
             effect.Range[28] = 0.9;
