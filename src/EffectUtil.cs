@@ -6,7 +6,7 @@ namespace Particlin
 {
     class EffectUtil
     {
-        public static Bitmap SetupBytesFromPerticle(Particle[] particles, ColorParam color_param, double[,] noise, double noise_rate, int width, int height)
+        public static Bitmap SetupBytesFromParticle(Particle[] particles, ColorParam color_param, double[,] noise, double noise_rate, int width, int height)
         {
             byte[, ,] bytes = new byte[width, height, 4];
 

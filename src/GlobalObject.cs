@@ -210,7 +210,7 @@ namespace Particlin
         /// <summary>
         /// パーティクル作成進行状況
         /// </summary>
-        public static double ParticleProgless
+        public static double ParticleProgress
         {
             get { return _particle_creator.Progress; }
         }
@@ -237,7 +237,7 @@ namespace Particlin
         /// <summary>
         /// エフェクト作成進行状況
         /// </summary>
-        public static double EffectProgless
+        public static double EffectProgress
         {
             get
             {
@@ -273,7 +273,7 @@ namespace Particlin
         /// <summary>
         /// パーティクル作成
         /// </summary>
-        public static void CreatePaticle(int preview_image_size)
+        public static void CreateParticle(int preview_image_size)
         {
             if (_particle_thread != null && _particle_thread.IsAlive) // 実行中なら止める
             {

@@ -46,7 +46,7 @@ namespace Particlin
             outputToolStripButton.Enabled = false;
 
             GlobalObject.CreateNoise();
-            GlobalObject.CreatePaticle(particlePictureBox.Width);
+            GlobalObject.CreateParticle(particlePictureBox.Width);
         }
 
         private void animationTimer_Tick(object sender, EventArgs e)
@@ -66,10 +66,10 @@ namespace Particlin
                 outputToolStripButton.Enabled = true;
             }
 
-            double progress = Math.Min(1.0, GlobalObject.NoiseProgress) + Math.Min(1.0, GlobalObject.ParticleProgless);
+            double progress = Math.Min(1.0, GlobalObject.NoiseProgress) + Math.Min(1.0, GlobalObject.ParticleProgress);
             if (_is_effect_started)
             {
-                progress += Math.Min(1.0, GlobalObject.EffectProgless);
+                progress += Math.Min(1.0, GlobalObject.EffectProgress);
             }
             progressBar1.Value = (int)(progress / 3 * progressBar1.Maximum);
 
@@ -214,7 +214,7 @@ namespace Particlin
 
             if (!param.IsEqual(now))
             {
-                CommandPool.Execute(new ParticalParamChangeCommand(now, param));
+                CommandPool.Execute(new ParticleParamChangeCommand(now, param));
             }
         }
 

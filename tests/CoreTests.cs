@@ -23,7 +23,7 @@ namespace Particlin.Tests
         public void MakesNoiseParticlesThenTheEffect()
         {
             GlobalObject.CreateNoise();
-            GlobalObject.CreatePaticle(48);
+            GlobalObject.CreateParticle(48);
             WaitFor(() => GlobalObject.NoiseProgress >= 1.0 && GlobalObject.Particles != null);
             GlobalObject.CreateEffect();
             WaitFor(() => GlobalObject.EffectImage != null);
@@ -59,7 +59,7 @@ namespace Particlin.Tests
             CommandPool.Execute(new ImageNumChangeCommand(4, 8));
             CommandPool.Execute(new ImageSizeChangeCommand(32, 48));
             CommandPool.Execute(new ColorParamChangeCommand(colour, new ColorParam(Color.Red, Color.Blue)));
-            CommandPool.Execute(new ParticalParamChangeCommand(particle, new ParticleParam()));
+            CommandPool.Execute(new ParticleParamChangeCommand(particle, new ParticleParam()));
             CommandPool.Execute(new EffectRangeChangeCommand(GlobalObject.EffectParam.Range, values));
             CommandPool.Execute(new EffectSmoothChangeCommand(GlobalObject.EffectParam.Smooth, values));
             values[3] = 0.75;

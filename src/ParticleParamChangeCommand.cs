@@ -2,12 +2,12 @@ using System.Windows.Forms;
 
 namespace Particlin
 {
-    class ParticalParamChangeCommand : Command
+    class ParticleParamChangeCommand : Command
     {
         private ParticleParam _old_param;
         private ParticleParam _new_param;
 
-        public ParticalParamChangeCommand(ParticleParam old_param, ParticleParam new_param)
+        public ParticleParamChangeCommand(ParticleParam old_param, ParticleParam new_param)
         {
             _enum = CommandEnum.ParticleParamChange;
             _old_param = old_param;
