@@ -38,7 +38,7 @@ namespace Particlin {
                 else {
                     _data.Data[i] = NoiseUtil.GetChangedNoise(_data.Data[i - 1], _param, _image_num, _image_size, _image_size);
                 }
-                _data.Image[i] = NoiseUtil.GetNoiseImageFromParticle(_data.Data[i], _image_size, _image_size);
+                _data.Image[i] = NoiseUtil.GetImageFromNoise(_data.Data[i], _image_size, _image_size);
 
                 // 進行状況は終了してから 1 にする
                 _progress = (double)i / _image_num;

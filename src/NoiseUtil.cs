@@ -22,7 +22,7 @@ namespace Particlin {
 
                 double val=Math.Exp(-x*x/(2*sigma*sigma));
 
-                _gauss_karnel[i]=val;
+                _gauss_kernel[i]=val;
             }
         }
 
@@ -31,7 +31,7 @@ namespace Particlin {
         /// </summary>
         private static double GetBlur(double[,] noise,int x,int y,int width,int height,bool is_vertical) {
             double all=0;
-            double total_karnel=0;
+            double total_kernel=0;
 
             //注目しているデータからの距離に応じて加算する
             for(int i=0; i<GaussKernelNum; i++) {
@@ -46,13 +46,13 @@ namespace Particlin {
                 }
 
                 if(x_shift>=0&&y_shift>=0&&x_shift<width&&y_shift<height) {
-                    all+=noise[x_shift,y_shift]*_gauss_karnel[i];
-                    total_karnel+=_gauss_karnel[i];
+                    all+=noise[x_shift,y_shift]*_gauss_kernel[i];
+                    total_kernel+=_gauss_kernel[i];
                 }
             }
 
             //標準化
-            double res=all/total_karnel;
+            double res=all/total_kernel;
 
             res=Math.Min(1,res);
             res=Math.Max(0,res);
@@ -70,24 +70,24 @@ namespace Particlin {
             //横方向に計算する
             double[,] noise1=new double[width,height];
 
-            for(int y=0; y<width; y++) {
-                for(int x=0; x<height; x++) {
-                    noise1[y,x]=GetBlur(noise,y,x,width,height,false);
+            for(int x=0; x<width; x++) {
+                for(int y=0; y<height; y++) {
+                    noise1[x,y]=GetBlur(noise,x,y,width,height,false);
                 }
             }
 
             //縦方向に計算する
             double[,] noise2=new double[width,height];
-            for(int y=0; y<width; y++) {
-                for(int x=0; x<height; x++) {
-                    noise2[y,x]=GetBlur(noise1,y,x,width,height,true);
+            for(int x=0; x<width; x++) {
+                for(int y=0; y<height; y++) {
+                    noise2[x,y]=GetBlur(noise1,x,y,width,height,true);
                 }
             }
 
             return noise2;
         }
         #endregion //Gauss Function
-        #region Static Noise Generater
+        #region Static Noise Generator
         /// <summary>
         /// ノイズパラメータからノイズを生成する
         /// </summary>
@@ -108,7 +108,7 @@ namespace Particlin {
             double[,] new_noise=GetNewNoiseBytesFromNoiseParam(param,width,height);
 
             //標準化
-            NormlizeNoise(new_noise,1,width,height);
+            NormalizeNoise(new_noise,1,width,height);
 
             double[,] mixed=new double[width,height];
 
@@ -129,7 +129,7 @@ namespace Particlin {
             mixed=GetSmooth(mixed,param.Smooth*param.ChangeRate*sm,width,height);
 
             //標準化
-            NormlizeNoise(mixed,param.Power,width,height);
+            NormalizeNoise(mixed,param.Power,width,height);
 
             return mixed;
         }
@@ -137,7 +137,7 @@ namespace Particlin {
         /// <summary>
         /// ノイズを標準化する
         /// </summary>
-        private static void NormlizeNoise(double[,] noise,double power,int width,int height) {
+        private static void NormalizeNoise(double[,] noise,double power,int width,int height) {
             //最大値と最小値を決める
             double max=int.MinValue;
             double min=int.MaxValue;
@@ -166,12 +166,7 @@ namespace Particlin {
 
             for(int i=0; i<width; i++) {
                 for(int j=0; j<height; j++) {
-                    int rnd=_rnd.Next()%1000;
-                    double r1=rnd/1000.0;
-
-                    double value=r1;
-
-                    noise[i,j]=value;
+                    noise[i,j]=_rnd.Next()%1000/1000.0;
                 }
             }
 
@@ -181,7 +176,7 @@ namespace Particlin {
             noise=GetSmooth(noise,param.Smooth*sm,width,height);
 
             //標準化
-            NormlizeNoise(noise,param.Power,width,height);
+            NormalizeNoise(noise,param.Power,width,height);
 
             return noise;
         }
@@ -189,7 +184,7 @@ namespace Particlin {
         /// <summary>
         /// ノイズを画像データに変換する
         /// </summary>
-        public static Bitmap GetNoiseImageFromParticle(double[,] noise,int width,int height) {
+        public static Bitmap GetImageFromNoise(double[,] noise,int width,int height) {
             byte[,,] img=new byte[width,height,4];
 
             for(int i=0; i<width; i++) {
@@ -204,15 +199,15 @@ namespace Particlin {
 
             return BitmapUtil.ToImage(img);
         }
-        #endregion // Static Noise Generater
+        #endregion // Static Noise Generator
 
-        #region UnUtil Variable
-        private static double[] _gauss_karnel=new double[GaussKernelNum];
+        #region Private Variable
+        private static double[] _gauss_kernel=new double[GaussKernelNum];
 
         /// <summary>
         /// 乱数
         /// </summary>
         private static Random _rnd=new Random();
-        #endregion // UnUtil Variable
+        #endregion // Private Variable
     }
 }

@@ -80,7 +80,7 @@ namespace Particlin {
                 //移動する
                 double dist=param.Speed*Particle.MoveBaseLength;
 
-                for(int j=0; j<(int)(OneMoveDivite*(128.0/image_num)); j++) {
+                for(int j=0; j<(int)(OneMoveDivide*(128.0/image_num)); j++) {
                     for(int k=0; k<data_list.Count; k++) {
                         //移動
                         double x=data_list[k].PosX+Math.Cos(data_list[k].Angle)*dist;
@@ -266,7 +266,7 @@ namespace Particlin {
         #endregion //Image Generate Function
         #region Private Variable
         private static Random _rnd=new Random();
-        private static int OneMoveDivite=30;
+        private static int OneMoveDivide=30;
         #endregion //Private Variable
     }
 }
