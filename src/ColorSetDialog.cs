@@ -95,14 +95,14 @@ namespace Particlin
 		private void SetupBackBmp()
 		{
 			// ビットマップを生成
-			Bitmap back_bmp = new Bitmap(20, 20);
+			Bitmap back_bmp = new Bitmap(BackBmpGridSize * 2, BackBmpGridSize * 2);
 			// グラフィックを取得
 			Graphics back_gra = Graphics.FromImage(back_bmp);
 			// クリア
 			back_gra.Clear(Color.White);
 			// 描画
-			back_gra.FillRectangle(BackBmpGridColorBrush, 0, 0, 10, 10);
-			back_gra.FillRectangle(BackBmpGridColorBrush, 10, 10, 10, 10);
+			back_gra.FillRectangle(BackBmpGridColorBrush, 0, 0, BackBmpGridSize, BackBmpGridSize);
+			back_gra.FillRectangle(BackBmpGridColorBrush, BackBmpGridSize, BackBmpGridSize, BackBmpGridSize, BackBmpGridSize);
 			orgColorPictureBox.BackgroundImage = back_bmp;
 			newColorPictureBox.BackgroundImage = back_bmp;
 

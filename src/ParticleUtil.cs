@@ -37,7 +37,7 @@ namespace Particlin {
                 //フレームが変わった場合、Indexが一定時間内だったら、データを作成する
                 if(index!=old_index&&i<=image_num*param.GenerateTime) {
                     //パーティクルの数を決める
-                    particle_num+=128.0*param.GenerateNum/image_num;
+                    particle_num+=ParticleParam.MaxGenerateNum*param.GenerateNum/image_num;
 
                     //発生させるパーティクルの数を決める
                     Particle[] particle=GenerateParticle(param,image_num,(int)particle_num);
@@ -57,10 +57,10 @@ namespace Particlin {
                 //チカチカ系処理
                 for(int j=0; j<data_list.Count; j++) {
                     //何ミリ秒か
-                    int w=data_list[j].LifeSpan>0?(int)(data_list[j].AliveCount/data_list[j].LifeSpan*32):0;
+                    int w=data_list[j].LifeSpan>0?(int)(data_list[j].AliveCount/data_list[j].LifeSpan*EffectParam.MaxColsNum):0;
 
-                    if(w>=32) {
-                        w=31;
+                    if(w>=EffectParam.MaxColsNum) {
+                        w=EffectParam.MaxColsNum-1;
                     }
 
                     //効果パラメータを設定
