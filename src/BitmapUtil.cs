@@ -24,13 +24,11 @@ namespace Particlin {
 
 			for (int y = 0; y < image.Height; y++) {
 				for (int x = 0; x < image.Width; x++) {
-					for (int s = 0; s < 4; s++) {
-						int p = y * stride + x * 4;
-						arr_byte[p + 2] = data[x, y, 0];	//R
-						arr_byte[p + 1] = data[x, y, 1];	//G
-						arr_byte[p] = data[x, y, 2];	//B
-						arr_byte[p + 3] = data[x, y, 3];	//A
-					}
+					int p = y * stride + x * 4;
+					arr_byte[p + 2] = data[x, y, 0];	//R
+					arr_byte[p + 1] = data[x, y, 1];	//G
+					arr_byte[p] = data[x, y, 2];	//B
+					arr_byte[p + 3] = data[x, y, 3];	//A
 				}
 			}
 
@@ -86,8 +84,8 @@ namespace Particlin {
 				for (int y = 0; y < height; y++) {
 
 					//拡大される前の位置を取得
-					int ox = (int)(((float)x / (float)(width)) * (float)(org.Width));
-					int oy = (int)(((float)y / (float)(height)) * (float)(org.Height));
+					int ox = (int)((float)x / width * org.Width);
+					int oy = (int)((float)y / height * org.Height);
 
 					//対応する画素を取得
 					data_new[x, y, 0] = data_org[ox, oy, 0];

@@ -154,9 +154,9 @@ namespace Particlin
 		/// <returns></returns>
 		private HSV GetHSVFromRGB(Color color)
 		{
-			double r = (double)color.R / (double)255;
-			double g = (double)color.G / (double)255;
-			double b = (double)color.B / (double)255;
+			double r = color.R / 255.0;
+			double g = color.G / 255.0;
+			double b = color.B / 255.0;
 			double H;
 			double S;
 			double V;
@@ -229,7 +229,7 @@ namespace Particlin
 					else
 					{
 						t = 1;
-						k = 2 * (V - (double)0.5);
+						k = 2 * (V - 0.5);
 					}
 					S = ((-2 * min_color) + 1 - k + (2 * t * k)) / (1 - k);
 				}
@@ -270,9 +270,9 @@ namespace Particlin
 		/// <returns></returns>
 		private Color GetRGBFromHSV(HSV hsv)
 		{
-			double h = (double)hsv.H / (double)255;
-			double s = (double)hsv.S / (double)255;
-			double v = (double)hsv.V / (double)255;
+			double h = hsv.H / 255.0;
+			double s = hsv.S / 255.0;
+			double v = hsv.V / 255.0;
 
 			// rgb値計算用
 			double r;
@@ -433,7 +433,7 @@ namespace Particlin
 				int h =
 						(int)((double)h_step_count
 								/
-								(double)colorPictureBox.Width
+								colorPictureBox.Width
 								* 255);
 
 				for (int s_step_count = 0;
@@ -444,7 +444,7 @@ namespace Particlin
 					int s =
 							255 - (int)((double)s_step_count
 							/
-							(double)colorPictureBox.Height * 255);
+							colorPictureBox.Height * 255);
 
 					Color color =
 							GetRGBFromHSV(new HSV(h,
@@ -494,7 +494,7 @@ namespace Particlin
 				if (y < brightPictureBox.Height / 2)
 				{
 					// 白単色に移行する速度（100%白でそれが0%になる）
-					double white_rate = ((double)2 * y)
+					double white_rate = 2.0 * y
 							/ brightPictureBox.Height;
 
 					rgb_r =
@@ -508,7 +508,7 @@ namespace Particlin
 				{
 					// 黒単色に移行する速度（「黒の割合」を求める）
 					double black_rate =
-							(double)1 - ((double)2 * ((double)(y - (int)(brightPictureBox.Height / 2)) / (double)brightPictureBox.Height));
+							1 - 2 * ((double)(y - brightPictureBox.Height / 2) / brightPictureBox.Height);
 
 					rgb_r =
 							(int)(rgb_r * black_rate);
@@ -560,9 +560,9 @@ namespace Particlin
 		private void SetColorFromCursor()
 		{
 			// 色テーブルからカーソルの値を算出
-			double h = (double)_color_table_point.X / (double)colorPictureBox.Width;
+			double h = (double)_color_table_point.X / colorPictureBox.Width;
 			double s =
-					1 - (double)_color_table_point.Y / (double)colorPictureBox.Height;
+					1 - (double)_color_table_point.Y / colorPictureBox.Height;
 			double v = _bright_table_value;
 
 			// 値を代入
@@ -706,7 +706,7 @@ namespace Particlin
 
 			if (e.Button == MouseButtons.Left)
 			{
-				_bright_table_value = 1 - (double)e.Y / (double)brightPictureBox.Height;
+				_bright_table_value = 1 - (double)e.Y / brightPictureBox.Height;
 				SetColorFromCursor();
 			}
 		}
@@ -723,7 +723,7 @@ namespace Particlin
 			if (e.Button == MouseButtons.Left)
 			{
 				// 明るさの割合を計算
-				_bright_table_value = 1 - (double)e.Y / (double)brightPictureBox.Height;
+				_bright_table_value = 1 - (double)e.Y / brightPictureBox.Height;
 				_bright_table_value = Math.Min(1, _bright_table_value);
 				_bright_table_value = Math.Max(0, _bright_table_value);
 				SetColorFromCursor();

@@ -27,7 +27,7 @@ namespace Particlin {
                     _int_value = value;
                 }
 
-                _double_value = (double)_int_value / 255.0;
+                _double_value = _int_value / 255.0;
             }
         }
 
@@ -66,8 +66,7 @@ namespace Particlin {
 
         void textBox1_KeyUp(object sender, KeyEventArgs e) {
             try {
-                int int_value = int.Parse(this.textBox1.Text);
-                this.IntValue = int_value;
+                this.IntValue = int.Parse(this.textBox1.Text);
                 if (this.Changed != null) {
                     Changed(this, null);
                 }
@@ -104,8 +103,7 @@ namespace Particlin {
 
         private void textBox1_Leave(object sender, EventArgs e) {
             try {
-                int int_value = int.Parse(this.textBox1.Text);
-                this.IntValue = int_value;
+                this.IntValue = int.Parse(this.textBox1.Text);
                 this.textBox1.Text = IntValue.ToString();
                 if (this.Changed != null) {
                     Changed(this, null);
@@ -119,8 +117,7 @@ namespace Particlin {
         }
 
         private void SetupValueFromPicture(int x) {
-            double double_value = (double)x / (double)this.pictureBox1.Width;
-            this.DoubleValue = double_value;
+            this.DoubleValue = (double)x / this.pictureBox1.Width;
             DrawPicture();
             this.textBox1.Text = IntValue.ToString();
 

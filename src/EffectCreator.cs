@@ -46,7 +46,6 @@ namespace Particlin
                     }
                 }
 
-                _data[i] = new Bitmap(_image_size, _image_size);
                 _data[i] = EffectUtil.SetupBytesFromParticle(_particles[i], _color_param, _noise_data[i], _noise_rate, _image_size, _image_size);
 
                 _progress += 1.0 / _image_num;

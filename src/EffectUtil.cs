@@ -33,15 +33,13 @@ namespace Particlin
             {
                 int particle_x = (int)(particles[i].PosX * width);
                 int particle_y = (int)(particles[i].PosY * height);
-                int particle_max_value = (int)((double)255 * particles[i].Power);
+                int particle_max_value = (int)(255 * particles[i].Power);
 
                 double range = particles[i].Range * Particle.RangeMax * ((1.0 - particles[i].Smooth) * 0.9 + 0.1);
 
                 double smoothrate = 0.4;
 
-                double radius = range;
-
-                radius = radius * smoothrate;
+                double radius = range * smoothrate;
                 double cut_radius = radius * (particles[i].Smooth * particles[i].Smooth) * 2.0;
 
                 double core = radius;
@@ -51,9 +49,8 @@ namespace Particlin
                 // 切り捨て開始位置を取得
                 for (int i2 = 0; i2 < max; i2++)
                 {
-                    double uv_length = (double)i2 / (double)max;
-                    int value;
-                    value = (int)((double)particle_max_value * (1.0 / (1.0 + Math.Abs(uv_length) * Math.Exp((Math.Abs(uv_length) - core) / cut_radius))));
+                    double uv_length = (double)i2 / max;
+                    int value = (int)(particle_max_value * (1.0 / (1.0 + Math.Abs(uv_length) * Math.Exp((Math.Abs(uv_length) - core) / cut_radius))));
 
                     if (value == 0)
                     {
@@ -72,18 +69,18 @@ namespace Particlin
                 {
                     for (int y = start_y; y < end_y; y++)
                     {
-                        double uv_x = ((float)(x - particle_x)) / (float)width;
-                        double uv_y = ((float)(y - particle_y)) / (float)height;
+                        double uv_x = (float)(x - particle_x) / width;
+                        double uv_y = (float)(y - particle_y) / height;
                         double uv_length = Math.Sqrt(uv_x * uv_x + uv_y * uv_y);
 
                         // 計算
-                        int value = (int)((double)particle_max_value * (1.0 / (1.0 + Math.Abs(uv_length) * Math.Exp((Math.Abs(uv_length) - core) / cut_radius))) * (1.0 - noise_rate + noise[x, y] * noise_rate));
+                        int value = (int)(particle_max_value * (1.0 / (1.0 + Math.Abs(uv_length) * Math.Exp((Math.Abs(uv_length) - core) / cut_radius))) * (1.0 - noise_rate + noise[x, y] * noise_rate));
 
                         // 明るさ
                         byte value_byte = (byte)Math.Min(255, value);
                         value_byte = (byte)Math.Max((byte)0, value_byte);
 
-                        int fog_value = (int)fog_byte[x, y];
+                        int fog_value = fog_byte[x, y];
                         fog_value += value_byte;
                         fog_value = Math.Min(255, fog_value);
                         fog_value = Math.Max(0, fog_value);
@@ -117,7 +114,7 @@ namespace Particlin
 
         private static void SetupBytesFromByte(byte[, ,] bytes, ColorParam color_param, byte value, int x, int y)
         {
-            Color color = color_param.Get((double)value / 255.0);
+            Color color = color_param.Get(value / 255.0);
 
 
             bytes[x, y, 0] = color.R;

@@ -154,7 +154,7 @@ namespace Particlin
         {
             // 計算
             int cols = colsNumberBox.Value;
-            int rows = (int)Math.Ceiling((double)GlobalObject.ImageNum / (double)cols);
+            int rows = (int)Math.Ceiling((double)GlobalObject.ImageNum / cols);
 
             int outimg_width = cols * GlobalObject.ImageSize;
             int outimg_height = rows * GlobalObject.ImageSize;

@@ -229,8 +229,7 @@ namespace Particlin {
 
             //塗られた範囲
             foreach(Particle particle in data) {
-                Color bright=color_param.Get(particle.Power);
-                Color color=Color.FromArgb(bright.A,bright);
+                Color color=color_param.Get(particle.Power);
 
                 int x=(int)(particle.PosX*width);
                 int y=(int)(particle.PosY*height);
