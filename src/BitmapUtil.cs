@@ -48,11 +48,11 @@ namespace Particlin {
 
 			byte[,,] data = new byte[bitmap.Width, bitmap.Height, 4];
 
-			Rectangle Rec = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-			BitmapData BmpData = bitmap.LockBits(Rec, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+			Rectangle bitmapRectangle = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+			BitmapData bitmapData = bitmap.LockBits(bitmapRectangle, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
-			IntPtr ptr = BmpData.Scan0;
-			int stride = BmpData.Stride;
+			IntPtr ptr = bitmapData.Scan0;
+			int stride = bitmapData.Stride;
 			int size = stride * bitmap.Height;
 			pixel = new byte[size];
 			Marshal.Copy(ptr, pixel, 0, size);
@@ -67,7 +67,7 @@ namespace Particlin {
 				}
 			}
 
-			bitmap.UnlockBits(BmpData);
+			bitmap.UnlockBits(bitmapData);
 
 			return data;
 		}

@@ -607,9 +607,9 @@ namespace Particlin
 			cursor_gra.Clear(Color.FromArgb(0, 0, 0, 0));
 			int bright_y = (int)(brightPictureBox.Height * (1 - _bright_table_value));
 			int table_y_size = BrightTableBoxHeight;
-			int tensu = (int)((1 - _bright_table_value) * 255);
+			int cursor_gray = (int)((1 - _bright_table_value) * 255);
 			// 描画
-			Pen bright_pen = new Pen(Color.FromArgb(tensu, tensu, tensu), 2);
+			Pen bright_pen = new Pen(Color.FromArgb(cursor_gray, cursor_gray, cursor_gray), 2);
 			cursor_gra.DrawRectangle(bright_pen,
 					BrightTableBoxPen.Width / 2,
 					bright_y - table_y_size / 2 - BrightTableBoxPen.Width / 2,
