@@ -116,7 +116,7 @@ namespace Particlin
 		/// 色を描画
 		/// </summary>
 		/// <param name="color"></param>
-		private void DrawColor(PictureBox pic_box, Color color)
+		internal static void DrawColor(PictureBox pic_box, Color color)
 		{
 			// 初回はビットマップを作成しておく
 			if (pic_box.Image == null)

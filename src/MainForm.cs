@@ -125,9 +125,9 @@ namespace Particlin
             rangePictureBox.Invalidate();
             smoothPictureBox.Invalidate();
 
-            DrawColor(beginColorPictureBox, GlobalObject.ColorParam.BeginColor);
-            DrawColor(endColorPictureBox, GlobalObject.ColorParam.EndColor);
-            DrawColor(backColorPictureBox, GlobalObject.BackColor);
+            ColorSetDialog.DrawColor(beginColorPictureBox, GlobalObject.ColorParam.BeginColor);
+            ColorSetDialog.DrawColor(endColorPictureBox, GlobalObject.ColorParam.EndColor);
+            ColorSetDialog.DrawColor(backColorPictureBox, GlobalObject.BackColor);
         }
 
         private static void SetupColorSetTextBox(ColorSetTextBox box, double value)
@@ -142,16 +142,6 @@ namespace Particlin
         private static double GetValue(ColorSetTextBox box, double value)
         {
             return (box.IntValue == (int)(255.0 * value)) ? value : box.DoubleValue;
-        }
-
-        private static void DrawColor(PictureBox box, Color color)
-        {
-            if (box.Image == null)
-            {
-                box.Image = new Bitmap(box.Width, box.Height);
-            }
-            using (Graphics g = Graphics.FromImage(box.Image)) g.Clear(color);
-            box.Refresh();
         }
 
         private void SetupUndoButtons()
@@ -319,7 +309,7 @@ namespace Particlin
             {
                 ColorParam param = is_begin ? new ColorParam(color.Value, now.EndColor) : new ColorParam(now.BeginColor, color.Value);
                 CommandPool.Execute(new ColorParamChangeCommand(now, param));
-                DrawColor((PictureBox)sender, color.Value);
+                ColorSetDialog.DrawColor((PictureBox)sender, color.Value);
             }
         }
 
@@ -329,7 +319,7 @@ namespace Particlin
             if (color != null)
             {
                 GlobalObject.BackColor = color.Value;
-                DrawColor(backColorPictureBox, color.Value);
+                ColorSetDialog.DrawColor(backColorPictureBox, color.Value);
             }
         }
         #endregion
