@@ -163,15 +163,7 @@ namespace Particlin {
             double a1=Math.Atan2(y,x);
 
             //ずれ
-            double a2;
-
-            //ストレートに進まない場合
-            if(param.Radial>=1) {
-                a2=0;
-            }
-            else {
-                a2=_rnd.Next()%Math.Max(1,(int)((1.0-param.Radial)*360))*0.017453292519943295-Math.PI*(1.0-param.Radial);
-            }
+            double a2=GetRandomShift(param.Radial);
 
             //ずれをプラス
             a1+=a2;
@@ -188,15 +180,7 @@ namespace Particlin {
             double a1=particle.Angle;
 
             //ずれ
-            double a2;
-
-            //ストレートに進まない場合
-            if(param.Straight>=1) {
-                a2=0;
-            }
-            else {
-                a2=_rnd.Next()%Math.Max(1,(int)((1.0-param.Straight)*360))*0.017453292519943295-Math.PI*(1.0-param.Straight);
-            }
+            double a2=GetRandomShift(param.Straight);
 
             //ずれをプラス
             a1+=a2;
@@ -214,6 +198,16 @@ namespace Particlin {
             double a_y=n_y*(1-param.Radial)+s_y*param.Radial;
 
             return Math.Atan2(a_y,a_x);
+        }
+
+        /// <summary>
+        /// 進行方向のランダムなずれを返す（rate が 1 ならずれない）
+        /// </summary>
+        private static double GetRandomShift(double rate) {
+            if(rate>=1) {
+                return 0;
+            }
+            return _rnd.Next()%Math.Max(1,(int)((1.0-rate)*360))*0.017453292519943295-Math.PI*(1.0-rate);
         }
         #endregion //Private Function
         #region Image Generate Function
