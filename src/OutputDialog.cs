@@ -160,13 +160,9 @@ namespace Particlin
             int outimg_height = rows * GlobalObject.ImageSize;
 
             // 正方形に調整する場合
-            if (squareCheckBox.Checked && outimg_width >= outimg_height)
+            if (squareCheckBox.Checked)
             {
-                outimg_height = outimg_width;
-            }
-            else if (squareCheckBox.Checked)
-            {
-                outimg_width = outimg_height;
+                outimg_width = outimg_height = Math.Max(outimg_width, outimg_height);
             }
 
             rowsTextBox.Text = rows.ToString();
